@@ -1,0 +1,9 @@
+namespace Sys
+{
+    public sealed class SiphonStream
+    {
+        public SiphonStream()
+        {
+        }
+    }
+}

@@ -1,0 +1,89 @@
+using System;
+using System.Runtime.CompilerServices;
+
+namespace S7200engine
+{
+    class Block
+    {
+		internal Memory m_Memory;
+		internal UInt16 m_ToalLenght;
+		internal static UInt16 m_HeaderOffset = 0;
+		internal static UInt16 m_HeaderLenght = 36;
+
+		internal Block(Memory Memory, UInt16 ToalLenght)
+		{
+			m_Memory = Memory;
+			m_ToalLenght = ToalLenght;
+		}
+
+		internal Block()
+		{
+			m_Memory = new Memory();
+			m_ToalLenght = 36;
+		}
+
+		/// <summary>
+		/// The header is always 36 bytes, with the body length stored big-endian in header bytes
+		/// 34-35.
+		/// </summary>
+		internal UInt16 m_BodyOffset 
+		{
+			get
+			{
+				return 36;
+			}
+		}
+
+		internal UInt16 m_BodyLenght
+		{
+			get
+			{
+				return (UInt16)((UInt16)(m_Memory.m_RawData[34] << 8) | m_Memory.m_RawData[35]);
+			}
+		}
+		/// <summary>
+		/// The trailer starts right after the body, so it moves whenever header bytes 34-35 change.
+		/// </summary>
+		internal UInt16 m_TailerOffset
+		{
+			get
+			{
+				return (UInt16)(m_BodyOffset + m_BodyLenght);
+			}
+		}
+
+
+		internal byte get_m_Header(int index)
+		{
+			return m_Memory.m_RawData[index];
+		}
+
+		internal void set_m_Header(int index, byte value)
+		{
+			m_Memory.m_RawData[index] = value;
+		}
+
+		internal byte get_m_Body(int index)
+		{
+			return m_Memory.m_RawData[index + m_BodyOffset];
+		}
+
+		internal void set_m_Body(int index, byte value)
+		{
+			m_Memory.m_RawData[index + m_BodyOffset] = value;
+		}
+
+		[IndexerName("m_Tailer")]
+		internal byte this[int index]
+		{
+			get
+			{
+				return m_Memory.m_RawData[index + m_TailerOffset];
+			}
+			set
+			{
+				m_Memory.m_RawData[index + m_TailerOffset] = value;
+			}
+		}
+    }
+}

@@ -1,0 +1,7 @@
+using S7200engine.RunTime.Instructions;
+using S7200engine.RunTime;
+using Microsoft.VisualC;
+
+namespace S7200engine
+{
+}
