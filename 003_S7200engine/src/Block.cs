@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 
 namespace S7200engine
 {
@@ -9,6 +10,8 @@ namespace S7200engine
 		internal UInt16 m_ToalLenght;
 		internal static UInt16 m_HeaderOffset = 0;
 		internal static UInt16 m_HeaderLenght = 36;
+		internal unsafe byte* m_Header;
+		internal unsafe byte* m_Config;
 
 		internal Block(Memory Memory, UInt16 ToalLenght)
 		{
@@ -16,10 +19,15 @@ namespace S7200engine
 			m_ToalLenght = ToalLenght;
 		}
 
-		internal Block()
+		/// <summary>
+		/// The raw data stays pinned, so writes through m_Header and m_Config land in it.
+		/// </summary>
+		internal unsafe Block()
 		{
 			m_Memory = new Memory();
 			m_ToalLenght = 36;
+			m_Header = (byte*)GCHandle.Alloc(m_Memory.m_RawData, GCHandleType.Pinned).AddrOfPinnedObject();
+			m_Config = m_Header + m_BodyOffset;
 		}
 
 		/// <summary>

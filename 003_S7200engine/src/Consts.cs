@@ -334,6 +334,11 @@ namespace S7200engine
         public InstructStatusUpdateEventArgs() { }
     }
 
+    public class MemoryChangedEventArgs : EventArgs
+    {
+        public MemoryChangedEventArgs() { }
+    }
+
     public class MemorysChangedEventArgs : EventArgs
     {
         public System.Collections.Generic.List<MemoryChangedEventArgs> m_MemChangedList;

@@ -9,6 +9,11 @@ namespace S7200engine
 		{
 		}
 
+		internal DataBlock()
+		{
+			m_Memory.m_Name = "i_rs";
+		}
+
 		/// <summary>
 		/// Data bytes occupy the block body.
 		/// </summary>

@@ -55,5 +55,9 @@ namespace S7200engine
         /// Variables
         /// </summary>
         V = 128,
+        /// <summary>
+        /// Special memory and system area
+        /// </summary>
+        StatusWordMemory = 240,
     }
 }

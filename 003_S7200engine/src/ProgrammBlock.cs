@@ -9,6 +9,11 @@ namespace S7200engine
 		{
 		}
 
+		internal ProgrammBlock()
+		{
+			m_Memory.m_Name = "dr";
+		}
+
 		/// <summary>
 		/// Program code occupies the block body.
 		/// </summary>

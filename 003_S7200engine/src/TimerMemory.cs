@@ -7,10 +7,10 @@ namespace S7200engine
 	sealed class TimerMemory
 		: Memory
 	{
-    	internal Stopwatch m_swTimeFor1ms;
-		internal Stopwatch m_swTimeFor10ms;
+    	internal Stopwatch m_swTimeFor1ms = new Stopwatch();
+		internal Stopwatch m_swTimeFor10ms = new Stopwatch();
 		internal long m_lTimeMemoryFor10ms;
-		internal Stopwatch m_swTimeFor100ms;
+		internal Stopwatch m_swTimeFor100ms = new Stopwatch();
 		internal long m_lTimeMemoryFor100ms;
 		internal int m_n100msElapCount;
 

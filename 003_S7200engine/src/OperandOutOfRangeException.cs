@@ -1,0 +1,10 @@
+using System;
+
+namespace S7200engine
+{
+    sealed class OperandOutOfRangeException : Exception
+    {
+        public OperandOutOfRangeException()
+        { }
+    }
+}
