@@ -2,6 +2,7 @@ using System;
 using System.Resources;
 using System.Windows.Forms;
 using S7200engine;
+using PLCs7200 = S7200engine.RunTime.CPU200;
 
 namespace S7200sim
 {
@@ -186,7 +187,7 @@ namespace S7200sim
             // textBoxPort0
             // 
             this.textBoxPort0.FormattingEnabled = true;
-            this.textBoxPort0.Location = new System.Drawing.Point(191, 16);
+            this.textBoxPort0.Location = new System.Drawing.Point(45, 16);
             this.textBoxPort0.Name = "textBoxPort0";
             this.textBoxPort0.Size = new System.Drawing.Size(96, 21);
             this.textBoxPort0.TabIndex = 1;
@@ -194,7 +195,7 @@ namespace S7200sim
             // textBoxPort1
             // 
             this.textBoxPort1.FormattingEnabled = true;
-            this.textBoxPort1.Location = new System.Drawing.Point(45, 16);
+            this.textBoxPort1.Location = new System.Drawing.Point(191, 16);
             this.textBoxPort1.Name = "textBoxPort1";
             this.textBoxPort1.Size = new System.Drawing.Size(96, 21);
             this.textBoxPort1.TabIndex = 2;
