@@ -25,9 +25,11 @@ namespace S7200sim
         static void Main()
         {
             Application.EnableVisualStyles();
-            new LogOutPutForm().Show();
+            LogOutPutForm outputWindow = new LogOutPutForm();
+            outputWindow.Show();
             SimulatorSource.TraceEvent(TraceEventType.Information, 0, "S7200sim started");
-            Application.Run(new OptionsForm());
+            new OptionsForm().ShowDialog(outputWindow);
+            Application.Run(outputWindow);
         }
     }
 }
