@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
 using S7200engine;
 using S7200engine.RunTime;
@@ -50,6 +52,36 @@ namespace Tests
             Assert.True(simulator.m_PLC.Powered);
             Assert.Equal(362, loaded.m_SystemBlock.m_ToalLenght);
             Assert.Equal(326, loaded.m_SystemBlock.m_BodyLenght);
+        }
+
+        [Fact]
+        public void MemoryAloneComesBackThroughTheFormatter()
+        {
+            CPUmemory memory = new CPUmemory();
+            memory.WriteMemory(PLCMemoryType.M, 4, 0x42);
+            MemoryStream stream = new MemoryStream();
+
+            new BinaryFormatter().Serialize(stream, memory);
+            stream.Position = 0;
+            CPUmemory loaded = (CPUmemory)new BinaryFormatter().Deserialize(stream);
+
+            Assert.Equal(0x42, Read(loaded, PLCMemoryType.M, 4));
+            Assert.Equal((byte)'C', CPUmemory.m_SystemArea.ReadByte(0));
+        }
+
+        [Fact]
+        public void LoadRefusesAFileThatHoldsSomethingElse()
+        {
+            S7200Simulator simulator = new S7200Simulator();
+            String file = Path.GetTempFileName();
+            using (Stream stream = File.Create(file))
+            {
+                new BinaryFormatter().Serialize(stream, new List<String> { "COM1" });
+            }
+
+            Assert.Throws<SerializationException>(() => simulator.LoadPLC(file));
+            File.Delete(file);
+            Assert.Null(simulator.m_PLC);
         }
 
         [Fact]
@@ -202,6 +234,21 @@ namespace Tests
             timers.TON(37, 1, true);
             Assert.Equal(timers.m_n100msElapCount, timers.ReadWord(37));
             Assert.True(timers.ReadBoolean(37, 0));
+        }
+
+        [Fact]
+        public void OffDelayEndsWhenItReachesTheSetpoint()
+        {
+            TimerMemory timers = new TimerMemory();
+            timers.TOF(34, 3, true);
+            timers.TOF(34, 3, false);
+
+            timers.AddTimerValue(34, 2);
+            Assert.True(timers.ReadBoolean(34, 0));
+            timers.AddTimerValue(34, 1);
+            Assert.False(timers.ReadBoolean(34, 0));
+            Assert.False(timers.ReadBoolean(34, 3));
+            Assert.Equal(3, timers.ReadWord(34));
         }
 
         [Fact]

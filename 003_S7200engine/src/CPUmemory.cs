@@ -40,8 +40,8 @@ namespace S7200engine
         internal ProgrammBlock m_ProgrammBlock;
 
         /// <summary>
-        /// Writes the same entries as Save, except the system area. The constructor below always
-        /// reads "SaveSystemArea" when restoring.
+        /// Writes the same entries as Save, the system area included, which the constructor below
+        /// reads when restoring.
         /// </summary>
         [SecurityPermission(SecurityAction.LinkDemand, Flags=SecurityPermissionFlag.SerializationFormatter)]
         public void GetObjectData(SerializationInfo info, StreamingContext context)
@@ -60,6 +60,7 @@ namespace S7200engine
             info.AddValue("kl_l", this.m_SystemBlock.m_ToalLenght);
             this.m_ProgrammBlock.m_Memory.Save(info);
             info.AddValue("drl", this.m_ProgrammBlock.m_ToalLenght);
+            SaveSystemArea(info);
         }
 
         /// <summary>

@@ -306,7 +306,7 @@ namespace S7200engine
 
                     // The off-delay stops at the setpoint: value is clamped, output and bit 3 are
                     // cleared.
-                    if (x > SetpointValue)
+                    if (x >= SetpointValue)
                     {
                         WriteTimer(nTimerNumber, SetpointValue);
                         Write(nTimerNumber, 0, false);

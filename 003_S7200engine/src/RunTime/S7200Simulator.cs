@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 
@@ -33,20 +34,38 @@ namespace S7200engine.RunTime
         {
             if (serializableObject == null) { return; }
                
-            Stream stream = File.Open(fileName, FileMode.Create);
-            BinaryFormatter bFormatter = new BinaryFormatter();
-            bFormatter.Serialize(stream, serializableObject);
-            stream.Close();
+            using (Stream stream = File.Open(fileName, FileMode.Create))
+            {
+                BinaryFormatter bFormatter = new BinaryFormatter();
+                bFormatter.Serialize(stream, serializableObject);
+            }
         }
 
-        // DeSerialize a obj from file
+        // DeSerialize a obj from file; a file that holds another type is refused
         private CPU200 DeSerializeObject<CPU200>(string fileName)
         {
             if (string.IsNullOrEmpty(fileName)) { return default(CPU200); }
 
             using (FileStream fileStream = new FileStream(fileName, FileMode.Open))
             {
-                return (CPU200)new BinaryFormatter().Deserialize(fileStream);
+                return (CPU200)new BinaryFormatter { Binder = new OneTypeBinder(typeof(CPU200)) }.Deserialize(fileStream);
+            }
+        }
+
+        private sealed class OneTypeBinder : SerializationBinder
+        {
+            private Type m_Type;
+            public OneTypeBinder(Type type)
+            {
+                m_Type = type;
+            }
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                if (typeName != m_Type.FullName)
+                {
+                    throw new SerializationException(string.Format("The file holds a {0}, not a {1}", typeName, m_Type.FullName));
+                }
+                return m_Type;
             }
         }
     }
