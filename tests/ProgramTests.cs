@@ -112,6 +112,12 @@ namespace Tests
             {
                 Assert.Equal("COM21", Find<ComboBox>(form, "textBoxPort0").Text);
                 Assert.Equal("COM22", Find<ComboBox>(form, "textBoxPort1").Text);
+                // Each box stands right of its own label and left of the next one.
+                Label port0 = Find<Label>(form, "label1");
+                Label port1 = Find<Label>(form, "label2");
+                Assert.Equal(new[] { "Port 0", "Port 1" }, new[] { port0.Text, port1.Text });
+                Assert.InRange(Find<ComboBox>(form, "textBoxPort0").Left, port0.Left, port1.Left);
+                Assert.True(Find<ComboBox>(form, "textBoxPort1").Left > port1.Left);
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Resources;
 using System.Windows.Forms;
 using S7200engine;
@@ -318,7 +319,14 @@ namespace S7200sim
                     rbEnglish.Checked = true;
                 }
                 PortPairs = new PortPairs(this);
-                PortPairs.Init();
+                try
+                {
+                    PortPairs.Init();
+                }
+                catch (Exception ex)
+                {
+                    Program.SimulatorSource.TraceEvent(TraceEventType.Error, 0, ex.Message);
+                }
                 UpdatePairs();
 
                 if (
@@ -398,8 +406,9 @@ namespace S7200sim
                     textBoxPort1.Items.Add(port);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Program.SimulatorSource.TraceEvent(TraceEventType.Error, 0, ex.Message);
             }
         }
 
@@ -421,18 +430,38 @@ namespace S7200sim
         {
             var run = ((PLCs7200) ProjectManager.Instance.PLC).Powered;
             ((PLCs7200) ProjectManager.Instance.PLC).PowerDown();
-            PortPairs.AddPair("0", textBoxCNCA0.Text, textBoxCNCB0.Text);
-            UpdatePairs();
-            if (run) ((PLCs7200) ProjectManager.Instance.PLC).PowerUp();
+            try
+            {
+                PortPairs.AddPair("0", textBoxCNCA0.Text, textBoxCNCB0.Text);
+                UpdatePairs();
+            }
+            catch (Exception ex)
+            {
+                Program.SimulatorSource.TraceEvent(TraceEventType.Error, 0, ex.Message);
+            }
+            finally
+            {
+                if (run) ((PLCs7200) ProjectManager.Instance.PLC).PowerUp();
+            }
         }
 
         private void bDeletePair1_Click(object sender, EventArgs e)
         {
             var run = ((PLCs7200) ProjectManager.Instance.PLC).Powered;
             ((PLCs7200)ProjectManager.Instance.PLC).PowerDown();
-            PortPairs.RemovePair("0");
-            UpdatePairs();
-            if (run) ((PLCs7200) ProjectManager.Instance.PLC).PowerUp();
+            try
+            {
+                PortPairs.RemovePair("0");
+                UpdatePairs();
+            }
+            catch (Exception ex)
+            {
+                Program.SimulatorSource.TraceEvent(TraceEventType.Error, 0, ex.Message);
+            }
+            finally
+            {
+                if (run) ((PLCs7200) ProjectManager.Instance.PLC).PowerUp();
+            }
         }
 
         private void bChangePair1_Click(object sender, EventArgs e)
@@ -442,27 +471,57 @@ namespace S7200sim
             var newParams = new PortPair();
             newParams.Set(0,new PortParams(String.Format("PortName={0}",textBoxCNCA0.Text)));
             newParams.Set(1, new PortParams(String.Format("PortName={0}", textBoxCNCB0.Text)));
-            PortPairs.ChangePair("0", newParams);
-            UpdatePairs();
-            if (run) ((PLCs7200) ProjectManager.Instance.PLC).PowerUp();
+            try
+            {
+                PortPairs.ChangePair("0", newParams);
+                UpdatePairs();
+            }
+            catch (Exception ex)
+            {
+                Program.SimulatorSource.TraceEvent(TraceEventType.Error, 0, ex.Message);
+            }
+            finally
+            {
+                if (run) ((PLCs7200) ProjectManager.Instance.PLC).PowerUp();
+            }
         }
 
         private void bAddPair2_Click(object sender, EventArgs e)
         {
             var run = ((PLCs7200) ProjectManager.Instance.PLC).Powered;
             ((PLCs7200)ProjectManager.Instance.PLC).PowerDown();
-            PortPairs.AddPair("1", textBoxCNCA1.Text, textBoxCNCB1.Text);
-            UpdatePairs();
-            if (run) ((PLCs7200) ProjectManager.Instance.PLC).PowerUp();
+            try
+            {
+                PortPairs.AddPair("1", textBoxCNCA1.Text, textBoxCNCB1.Text);
+                UpdatePairs();
+            }
+            catch (Exception ex)
+            {
+                Program.SimulatorSource.TraceEvent(TraceEventType.Error, 0, ex.Message);
+            }
+            finally
+            {
+                if (run) ((PLCs7200) ProjectManager.Instance.PLC).PowerUp();
+            }
         }
 
         private void bDeletePair2_Click(object sender, EventArgs e)
         {
             var run = ((PLCs7200) ProjectManager.Instance.PLC).Powered;
             ((PLCs7200)ProjectManager.Instance.PLC).PowerDown();
-            PortPairs.RemovePair("1");
-            UpdatePairs();
-            if (run) ((PLCs7200) ProjectManager.Instance.PLC).PowerUp();
+            try
+            {
+                PortPairs.RemovePair("1");
+                UpdatePairs();
+            }
+            catch (Exception ex)
+            {
+                Program.SimulatorSource.TraceEvent(TraceEventType.Error, 0, ex.Message);
+            }
+            finally
+            {
+                if (run) ((PLCs7200) ProjectManager.Instance.PLC).PowerUp();
+            }
         }
 
         private void bChangePair2_Click(object sender, EventArgs e)
@@ -472,9 +531,19 @@ namespace S7200sim
             var newParams = new PortPair();
             newParams.Set(0, new PortParams(String.Format("PortName={0}", textBoxCNCA1.Text)));
             newParams.Set(1, new PortParams(String.Format("PortName={0}", textBoxCNCB1.Text)));
-            PortPairs.ChangePair("1", newParams);
-            UpdatePairs();
-            if (run) ((PLCs7200) ProjectManager.Instance.PLC).PowerUp();
+            try
+            {
+                PortPairs.ChangePair("1", newParams);
+                UpdatePairs();
+            }
+            catch (Exception ex)
+            {
+                Program.SimulatorSource.TraceEvent(TraceEventType.Error, 0, ex.Message);
+            }
+            finally
+            {
+                if (run) ((PLCs7200) ProjectManager.Instance.PLC).PowerUp();
+            }
         }
 
         private void bApplyCPU_Click(object sender, EventArgs e)

@@ -132,17 +132,23 @@ namespace S7200sim
             startInfo.UseShellExecute = false;
             startInfo.CreateNoWindow = true;
             startInfo.RedirectStandardOutput = true;
-            using (Process process = Process.Start(startInfo))
+            try
             {
-                string line;
-                while ((line = process.StandardOutput.ReadLine()) != null)
+                using (Process process = Process.Start(startInfo))
                 {
-                    Program.SimulatorSource.TraceEvent(TraceEventType.Information, 0, line);
-                    lines.Add(line.Trim());
+                    string line;
+                    while ((line = process.StandardOutput.ReadLine()) != null)
+                    {
+                        Program.SimulatorSource.TraceEvent(TraceEventType.Information, 0, line);
+                        lines.Add(line.Trim());
+                    }
+                    process.WaitForExit();
                 }
-                process.WaitForExit();
             }
-            m_Owner.UseWaitCursor = false;
+            finally
+            {
+                m_Owner.UseWaitCursor = false;
+            }
             return lines;
         }
     }
