@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Resources;
 using System.Windows.Forms;
 using S7200engine;
-using PLCs7200 = S7200engine.RunTime.CPU200;
 
 namespace S7200sim
 {
@@ -331,18 +330,18 @@ namespace S7200sim
 
                 if (
                     !textBoxPort0.Items.Contains(
-                        ((PLCs7200) ProjectManager.Instance.PLC).Cfg_CPU.Port0_Name))
+                        ProjectManager.Instance.PLC.Cfg_CPU.Port0_Name))
                 {
-                    textBoxPort0.Items.Add(((PLCs7200) ProjectManager.Instance.PLC).Cfg_CPU.Port0_Name);
+                    textBoxPort0.Items.Add(ProjectManager.Instance.PLC.Cfg_CPU.Port0_Name);
                 }
                 if (
                     !textBoxPort1.Items.Contains(
-                        ((PLCs7200) ProjectManager.Instance.PLC).Cfg_CPU.Port1_Name))
+                        ProjectManager.Instance.PLC.Cfg_CPU.Port1_Name))
                 {
-                    textBoxPort1.Items.Add(((PLCs7200) ProjectManager.Instance.PLC).Cfg_CPU.Port1_Name);
+                    textBoxPort1.Items.Add(ProjectManager.Instance.PLC.Cfg_CPU.Port1_Name);
                 }
-                textBoxPort0.Text = ((PLCs7200) ProjectManager.Instance.PLC).Cfg_CPU.Port0_Name;
-                textBoxPort1.Text = ((PLCs7200)ProjectManager.Instance.PLC).Cfg_CPU.Port1_Name;
+                textBoxPort0.Text = ProjectManager.Instance.PLC.Cfg_CPU.Port0_Name;
+                textBoxPort1.Text = ProjectManager.Instance.PLC.Cfg_CPU.Port1_Name;
             }
             catch (Exception)
             {
@@ -428,8 +427,8 @@ namespace S7200sim
 
         private void bAddPair1_Click(object sender, EventArgs e)
         {
-            var run = ((PLCs7200) ProjectManager.Instance.PLC).Powered;
-            ((PLCs7200) ProjectManager.Instance.PLC).PowerDown();
+            var run = ProjectManager.Instance.PLC.Powered;
+            ProjectManager.Instance.PLC.PowerDown();
             try
             {
                 PortPairs.AddPair("0", textBoxCNCA0.Text, textBoxCNCB0.Text);
@@ -441,14 +440,14 @@ namespace S7200sim
             }
             finally
             {
-                if (run) ((PLCs7200) ProjectManager.Instance.PLC).PowerUp();
+                if (run) ProjectManager.Instance.PLC.PowerUp();
             }
         }
 
         private void bDeletePair1_Click(object sender, EventArgs e)
         {
-            var run = ((PLCs7200) ProjectManager.Instance.PLC).Powered;
-            ((PLCs7200)ProjectManager.Instance.PLC).PowerDown();
+            var run = ProjectManager.Instance.PLC.Powered;
+            ProjectManager.Instance.PLC.PowerDown();
             try
             {
                 PortPairs.RemovePair("0");
@@ -460,14 +459,14 @@ namespace S7200sim
             }
             finally
             {
-                if (run) ((PLCs7200) ProjectManager.Instance.PLC).PowerUp();
+                if (run) ProjectManager.Instance.PLC.PowerUp();
             }
         }
 
         private void bChangePair1_Click(object sender, EventArgs e)
         {
-            var run = ((PLCs7200) ProjectManager.Instance.PLC).Powered;
-            ((PLCs7200)ProjectManager.Instance.PLC).PowerDown();
+            var run = ProjectManager.Instance.PLC.Powered;
+            ProjectManager.Instance.PLC.PowerDown();
             var newParams = new PortPair();
             newParams.Set(0,new PortParams(String.Format("PortName={0}",textBoxCNCA0.Text)));
             newParams.Set(1, new PortParams(String.Format("PortName={0}", textBoxCNCB0.Text)));
@@ -482,14 +481,14 @@ namespace S7200sim
             }
             finally
             {
-                if (run) ((PLCs7200) ProjectManager.Instance.PLC).PowerUp();
+                if (run) ProjectManager.Instance.PLC.PowerUp();
             }
         }
 
         private void bAddPair2_Click(object sender, EventArgs e)
         {
-            var run = ((PLCs7200) ProjectManager.Instance.PLC).Powered;
-            ((PLCs7200)ProjectManager.Instance.PLC).PowerDown();
+            var run = ProjectManager.Instance.PLC.Powered;
+            ProjectManager.Instance.PLC.PowerDown();
             try
             {
                 PortPairs.AddPair("1", textBoxCNCA1.Text, textBoxCNCB1.Text);
@@ -501,14 +500,14 @@ namespace S7200sim
             }
             finally
             {
-                if (run) ((PLCs7200) ProjectManager.Instance.PLC).PowerUp();
+                if (run) ProjectManager.Instance.PLC.PowerUp();
             }
         }
 
         private void bDeletePair2_Click(object sender, EventArgs e)
         {
-            var run = ((PLCs7200) ProjectManager.Instance.PLC).Powered;
-            ((PLCs7200)ProjectManager.Instance.PLC).PowerDown();
+            var run = ProjectManager.Instance.PLC.Powered;
+            ProjectManager.Instance.PLC.PowerDown();
             try
             {
                 PortPairs.RemovePair("1");
@@ -520,14 +519,14 @@ namespace S7200sim
             }
             finally
             {
-                if (run) ((PLCs7200) ProjectManager.Instance.PLC).PowerUp();
+                if (run) ProjectManager.Instance.PLC.PowerUp();
             }
         }
 
         private void bChangePair2_Click(object sender, EventArgs e)
         {
-            var run = ((PLCs7200) ProjectManager.Instance.PLC).Powered;
-            ((PLCs7200)ProjectManager.Instance.PLC).PowerDown();
+            var run = ProjectManager.Instance.PLC.Powered;
+            ProjectManager.Instance.PLC.PowerDown();
             var newParams = new PortPair();
             newParams.Set(0, new PortParams(String.Format("PortName={0}", textBoxCNCA1.Text)));
             newParams.Set(1, new PortParams(String.Format("PortName={0}", textBoxCNCB1.Text)));
@@ -542,26 +541,26 @@ namespace S7200sim
             }
             finally
             {
-                if (run) ((PLCs7200) ProjectManager.Instance.PLC).PowerUp();
+                if (run) ProjectManager.Instance.PLC.PowerUp();
             }
         }
 
         private void bApplyCPU_Click(object sender, EventArgs e)
         {
-            var run = ((PLCs7200)ProjectManager.Instance.PLC).Powered;
+            var run = ProjectManager.Instance.PLC.Powered;
             bool change = false;
-            if (textBoxPort0.Text.CompareTo(((PLCs7200) ProjectManager.Instance.PLC).Cfg_CPU.Port0_Name) != 0)
+            if (textBoxPort0.Text.CompareTo(ProjectManager.Instance.PLC.Cfg_CPU.Port0_Name) != 0)
                 change = true;
-            if (textBoxPort1.Text.CompareTo(((PLCs7200) ProjectManager.Instance.PLC).Cfg_CPU.Port1_Name) != 0)
+            if (textBoxPort1.Text.CompareTo(ProjectManager.Instance.PLC.Cfg_CPU.Port1_Name) != 0)
                 change = true;
             if (change)
             {
                 if (Sys.Utility.AskYesNoLoc(null, "ChangeComPort") == DialogResult.Yes)
                 {
-                    ((PLCs7200) ProjectManager.Instance.PLC).PowerDown();
-                    ((PLCs7200) ProjectManager.Instance.PLC).Cfg_CPU.Port0_Name = textBoxPort0.Text;
-                    ((PLCs7200) ProjectManager.Instance.PLC).Cfg_CPU.Port1_Name = textBoxPort1.Text;
-                    if (run) ((PLCs7200) ProjectManager.Instance.PLC).PowerUp();
+                    ProjectManager.Instance.PLC.PowerDown();
+                    ProjectManager.Instance.PLC.Cfg_CPU.Port0_Name = textBoxPort0.Text;
+                    ProjectManager.Instance.PLC.Cfg_CPU.Port1_Name = textBoxPort1.Text;
+                    if (run) ProjectManager.Instance.PLC.PowerUp();
                 }
             }
 
@@ -569,8 +568,7 @@ namespace S7200sim
 
         private void OptionsForm_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            HelpNavigator mode = HelpNavigator.TopicId;
-            Help.ShowHelp(this, S7200sim.Properties.Settings.Default.HelpFileName, mode, "1079");
+            Help.ShowHelp(this, S7200sim.Properties.Settings.Default.HelpFileName, HelpNavigator.TopicId, "1079");
         }
 
         private void OptionsForm_HelpButtonClicked(object sender, System.ComponentModel.CancelEventArgs e)
