@@ -100,9 +100,6 @@ namespace LocalTracer
         /// </summary>
         public OutputWindowTraceListener()
         {
-            stopWatch = new Stopwatch();
-            // StartNew replaces the stopwatch created just before, so the first gap counts from
-            // construction.
             stopWatch = Stopwatch.StartNew();
         }
 
@@ -113,7 +110,6 @@ namespace LocalTracer
         public OutputWindowTraceListener(String Name)
             : base(Name)
         {
-            stopWatch = new Stopwatch();
             stopWatch = Stopwatch.StartNew();
         }
 
@@ -255,7 +251,6 @@ namespace LocalTracer
         /// </summary>
         public CompileWinCCTraceListener()
         {
-            stopWatch = new Stopwatch();
             stopWatch = Stopwatch.StartNew();
         }
 
@@ -266,7 +261,6 @@ namespace LocalTracer
         public CompileWinCCTraceListener(String Name)
             : base(Name)
         {
-            stopWatch = new Stopwatch();
             stopWatch = Stopwatch.StartNew();
         }
 

@@ -174,7 +174,6 @@ namespace S7200sim
                                      TextBox.AppendText(e.logMessage);
                                      TextBox.AppendText(System.Environment.NewLine);
                                      TextBox.ScrollToCaret();
-                                     return;
                                  };
 
             if (this.InvokeRequired)
