@@ -46,7 +46,7 @@ namespace S7200engine
 		{
 			get
 			{
-				return (UInt16)((UInt16)(m_Memory.m_RawData[34] << 8) | m_Memory.m_RawData[35]);
+				return (UInt16)((m_Memory.m_RawData[34] << 8) | m_Memory.m_RawData[35]);
 			}
 		}
 		/// <summary>

@@ -112,9 +112,6 @@ namespace S7200engine
         /// </summary>
         public CPUmemory(SerializationInfo info, StreamingContext context)
         {
-            Memory memory;
-            Memory memory2;
-            Memory memory3;
             this.m_LocalAreas = new List<Memory>();
             for (int i = 0; i < 20; i++)
             {
@@ -136,14 +133,11 @@ namespace S7200engine
             this.m_Counters = new CounterMemory();
             // The keys "i_rs", "kl" and "dr" must equal the names the block memories save under.
             // The matching length keys carry a "_l" or "l" suffix.
-            memory = Memory.Load(info, "i_rs");
-            this.m_DataBlock = new DataBlock(memory, info.GetUInt16("i_rs_l"));
-            memory2 = Memory.Load(info, "kl");
-            this.m_SystemBlock = new SystemBlock(memory2, info.GetUInt16("kl_l"));
-            memory3 = Memory.Load(info, "dr");
-            this.m_ProgrammBlock = new ProgrammBlock(memory3, info.GetUInt16("drl"));
+            this.m_DataBlock = new DataBlock(Memory.Load(info, "i_rs"), info.GetUInt16("i_rs_l"));
+            this.m_SystemBlock = new SystemBlock(Memory.Load(info, "kl"), info.GetUInt16("kl_l"));
+            this.m_ProgrammBlock = new ProgrammBlock(Memory.Load(info, "dr"), info.GetUInt16("drl"));
             // Overwrites the shared static system area for every instance, not just this one.
-            LoadSyatemArea(info);
+            LoadSystemArea(info);
         }
 
         /// <summary>
@@ -247,7 +241,7 @@ namespace S7200engine
             info.AddValue("SaveSystemArea", m_SystemArea.m_RawData, typeof(byte[]));
         }
 
-        internal static void LoadSyatemArea(SerializationInfo info)
+        internal static void LoadSystemArea(SerializationInfo info)
         {
             // A stored value that is not a byte[] becomes null through "as", with no exception.
             m_SystemArea.m_RawData = info.GetValue("SaveSystemArea", typeof(byte[])) as byte[];

@@ -1,5 +1,4 @@
 using System;
-using System.Threading;
 using System.Runtime.InteropServices;
 
 namespace S7200engine
@@ -14,29 +13,17 @@ namespace S7200engine
         /// </summary>
         internal static int CounterToValue(int nCounterNumber)
         {
-            int nResult = 0;
-
-			nResult = nCounterNumber;
-
-            return nResult;
+            return nCounterNumber;
         }
 
         internal static int CounterToSetpoint(int nCounterNumber)
         {
-            int nResult = 0;
-
-            nResult = nCounterNumber + 256;
-
-            return nResult;
+            return nCounterNumber + 256;
         }
 
         internal static int CounterToBit(int nCounterNumber)
         {
-            int nResult = 0;
-
-            nResult = nCounterNumber + 256 + 768;
-
-            return nResult;
+            return nCounterNumber + 256 + 768;
         }
         #endregion
 
@@ -171,9 +158,7 @@ namespace S7200engine
         {
             // Takes a counter number and converts it to a byte offset itself, unlike ReadWord,
             // which takes a word address.
-            nByteOffset = CounterToValue(nByteOffset) * 2;
-            UInt16 Value = base.ReadWord(nByteOffset);
-            return Value;
+            return base.ReadWord(CounterToValue(nByteOffset) * 2);
         }
         #endregion
 
@@ -182,17 +167,12 @@ namespace S7200engine
         {
             Offset = Offset * 2;
 
-            try
+            // Both bytes are written under RWlock so another thread never sees half of a new
+            // count.
+            lock (RWlock)
             {
-                // Both bytes are written under RWlock so another thread never sees half of a new
-                // count.
-                Monitor.Enter(RWlock);
                 m_RawData[Offset + 1] = (byte)value;
                 m_RawData[Offset] = (byte)(value >> 8);
-            }
-            finally
-            {
-                Monitor.Exit(RWlock);
             }
         }
 
@@ -204,37 +184,26 @@ namespace S7200engine
 
         internal override sealed UInt16 ReadWord(int nByteOffset)
         {
-            UInt16 Result;
-            nByteOffset = nByteOffset * 2;
-
-            
-            Result = base.ReadWord(nByteOffset);
-            
-            return Result;
+            return base.ReadWord(nByteOffset * 2);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         internal override sealed bool ReadBoolean(int nByteOffset, int nBitOffset)
         {
-            bool bValue;
-            nByteOffset = CounterToBit(nByteOffset);
-            bValue = base.ReadBoolean(nByteOffset, nBitOffset);
-            return bValue;
+            return base.ReadBoolean(CounterToBit(nByteOffset), nBitOffset);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         internal override sealed bool SR(int nByteNumber, int nBitNumber, int nNum, [MarshalAs(UnmanagedType.U1)]bool bValue)
         {
-            bool Result = true;
-            int i, AddressValue;
-            AddressValue = nByteNumber * 8 + nBitNumber;
+            int AddressValue = nByteNumber * 8 + nBitNumber;
 
             if (AddressValue + nNum > 256)
             {
                 throw new OperandOutOfRangeException();
             }
 
-            for (i = 0; i < nNum; i++)
+            for (int i = 0; i < nNum; i++)
             {
                 if (bValue)
                 {
@@ -247,7 +216,7 @@ namespace S7200engine
 					this.Write(AddressValue + i, 0, false);
                 }
             }
-            return Result;
+            return true;
         }
 
         #endregion

@@ -17,18 +17,18 @@ namespace S7200engine
         internal SpecialMemory(String Name, Byte[] RawData) : base(PLCMemoryType.StatusWordMemory, Name, RawData)
         {
             // fill in registers with data that indicates no attached modules
-            m_CPU_ID = (Byte)0x90;
+            m_CPU_ID = 0x90;
             // Offsets 0x06 and 0x07 hold the CPU identifier bytes written here at start-up.
-            m_CPU_I0 = (Byte)0x32;
+            m_CPU_I0 = 0x32;
             // 0xFF in every module identifier slot marks it as empty; the error bytes at the odd
             // offsets are left as they were.
-            m_EM0_ID = (Byte)0xff;
-            m_EM1_ID = (Byte)0xff;
-            m_EM2_ID = (Byte)0xff;
-            m_EM3_ID = (Byte)0xff;
-            m_EM4_ID = (Byte)0xff;
-            m_EM5_ID = (Byte)0xff;
-            m_EM6_ID = (Byte)0xff;
+            m_EM0_ID = 0xff;
+            m_EM1_ID = 0xff;
+            m_EM2_ID = 0xff;
+            m_EM3_ID = 0xff;
+            m_EM4_ID = 0xff;
+            m_EM5_ID = 0xff;
+            m_EM6_ID = 0xff;
         }
         /// <summary>
         /// Same start-up values as the RawData constructor; both lists must be kept in step when
@@ -37,15 +37,15 @@ namespace S7200engine
         internal SpecialMemory(String Name, Int32 Size) : base(PLCMemoryType.StatusWordMemory, Name, Size)
         {
             // fill in registers with data that indicates no attached modules
-            m_CPU_ID = (Byte)0x90;
-            m_CPU_I0 = (Byte)0x32;
-            m_EM0_ID = (Byte)0xff;
-            m_EM1_ID = (Byte)0xff;
-            m_EM2_ID = (Byte)0xff;
-            m_EM3_ID = (Byte)0xff;
-            m_EM4_ID = (Byte)0xff;
-            m_EM5_ID = (Byte)0xff;
-            m_EM6_ID = (Byte)0xff;
+            m_CPU_ID = 0x90;
+            m_CPU_I0 = 0x32;
+            m_EM0_ID = 0xff;
+            m_EM1_ID = 0xff;
+            m_EM2_ID = 0xff;
+            m_EM3_ID = 0xff;
+            m_EM4_ID = 0xff;
+            m_EM5_ID = 0xff;
+            m_EM6_ID = 0xff;
         }
         /// <summary>
         /// Writes no identifiers, unlike the other two constructors.

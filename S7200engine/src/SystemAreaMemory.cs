@@ -100,9 +100,9 @@ namespace S7200engine
             {
                 Write(0x01DC, value);
                 if (value == 0x0000)
-                    m_NonFatalErrorExist = (UInt16)0x0000;
+                    m_NonFatalErrorExist = 0x0000;
                 else
-                    m_NonFatalErrorExist = (UInt16)0x0001;
+                    m_NonFatalErrorExist = 0x0001;
             }
         }
 

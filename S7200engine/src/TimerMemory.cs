@@ -17,14 +17,9 @@ namespace S7200engine
 		#region TimerRoutine
         internal void UpdateTimersOnStartScan()
         {
-			int nTimeCount;
-			int n100msCount;
-			long lTimeinMS;
-
 			// The 10 ms timers advance only by whole 10 ms ticks; the leftover milliseconds stay
 			// in the gap and are counted on a later scan.
-			long lNow = m_swTimeFor10ms.ElapsedMilliseconds;
-			lTimeinMS = lNow - m_lTimeMemoryFor10ms;
+			long lTimeinMS = m_swTimeFor10ms.ElapsedMilliseconds - m_lTimeMemoryFor10ms;
 
 			// A gap of exactly 10 ms does not advance the timers; it takes more than 10 ms, so 10
 			// ms of drift can build up before a tick is counted.
@@ -32,7 +27,7 @@ namespace S7200engine
 			{
 				// Example: a 37 ms gap gives 3 ticks, and the stored reference moves forward by 30
 				// ms, leaving 7 ms for the next scan.
-				nTimeCount = (int)(lTimeinMS / 10);
+				int nTimeCount = (int)(lTimeinMS / 10);
 
 				// Timer numbers 1-4, 33-36, 65-68 and 97-100 are advanced here once per scan,
 				// whether or not their box instruction runs in that scan.
@@ -61,10 +56,9 @@ namespace S7200engine
 			}
 
 			// 100ms Timer Handling
-			long l100ms = m_swTimeFor100ms.ElapsedMilliseconds;
 			// The 100 ms ticks are only stored in m_n100msElapCount here; each 100 ms timer adds
 			// them when its own TON, TONR or TOF instruction runs.
-			n100msCount = (int)(l100ms - m_lTimeMemoryFor100ms);
+			int n100msCount = (int)(m_swTimeFor100ms.ElapsedMilliseconds - m_lTimeMemoryFor100ms);
 			if (n100msCount > 100)
 			{
 				// Example: a 250 ms gap gives 2 ticks, and the reference moves 200 ms, carrying
@@ -130,7 +124,6 @@ namespace S7200engine
 					// taken at the start so that the first read measures from the edge.
 					if (nTimerNumber == 32 || nTimerNumber == 96)
                     {
-						uint time1MS = (uint)this.m_swTimeFor1ms.ElapsedMilliseconds;
 						Write(TimerToLong(nTimerNumber), (uint)this.m_swTimeFor1ms.ElapsedMilliseconds);
                     }
                 }
@@ -231,11 +224,7 @@ namespace S7200engine
 
         internal static int TimerToValue(int nTimerNumber)
         {
-            int nResult = 0;
-
-			nResult = nTimerNumber;
-
-            return nResult;
+            return nTimerNumber;
         }
 
         /// <summary>
@@ -244,29 +233,17 @@ namespace S7200engine
         /// </summary>
         internal static int TimerToSetpoint(int nTimerNumber)
         {
-            int nResult = 0;
-
-            nResult = nTimerNumber + 256;
-
-            return nResult;
+            return nTimerNumber + 256;
         }
 
         internal static int TimerToBit(int nTimerNumber)
         {
-            int nResult = 0;
-
-            nResult = nTimerNumber + 256 + 768;
-
-            return nResult;
+            return nTimerNumber + 256 + 768;
         }
 
         internal static int TimerToLong(int nTimerNumber)
         {
-            int nResult = 0;
-
-			nResult = nTimerNumber * 4 + 1280;
-
-            return nResult;
+            return nTimerNumber * 4 + 1280;
         }
 
         /// <summary>
@@ -277,12 +254,9 @@ namespace S7200engine
         {
             if (value > 0)
             {
-                ushort x = 0;
+                ushort x = (ushort)(this.ReadWord(TimerToValue(nTimerNumber)) + value);
 
-                x = (ushort)(this.ReadWord(TimerToValue(nTimerNumber)) + value);
-
-                short SetpointValue;
-                SetpointValue = (short)ReadWord(TimerToSetpoint(nTimerNumber));
+                short SetpointValue = (short)ReadWord(TimerToSetpoint(nTimerNumber));
 
                 if (ReadBoolean(nTimerNumber, 2) == true)
                 {
@@ -342,7 +316,6 @@ namespace S7200engine
 
         internal override sealed UInt16 ReadWord(int nByteOffset)
         {
-            UInt16 Result;
             int nDataAddr = nByteOffset;
             nByteOffset = nByteOffset * 2;
 			
@@ -372,34 +345,26 @@ namespace S7200engine
                 }				
             }
 
-            Result = base.ReadWord(nByteOffset);
-            return Result;
+            return base.ReadWord(nByteOffset);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         internal override sealed bool ReadBoolean(int nByteOffset, int nBitOffset)
         {
-            bool bValue;
-            int nr = nByteOffset;
-            nByteOffset = TimerToBit(nByteOffset);
-
             // Reading the output bit refreshes 1 ms timers first, so the bit matches the current
             // time.
             if (nBitOffset == 0)
             {
-				ReadWord(TimerToValue(nr));
+				ReadWord(TimerToValue(nByteOffset));
             }
                         
-            bValue = base.ReadBoolean(nByteOffset, nBitOffset);
-            return bValue;
+            return base.ReadBoolean(TimerToBit(nByteOffset), nBitOffset);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         internal override sealed bool SR(int nByteNumber, int nBitNumber, int nNum, [MarshalAs(UnmanagedType.U1)]bool bValue)
         {
-            bool Result = true;
-            int i, AddressValue;
-            AddressValue = nByteNumber * 8 + nBitNumber;
+            int AddressValue = nByteNumber * 8 + nBitNumber;
 
             // Throws before any timer changes, so a range running past timer 255 leaves all of
             // them untouched.
@@ -408,7 +373,7 @@ namespace S7200engine
                 throw new OperandOutOfRangeException();
             }
 
-            for (i = 0; i < nNum; i++)
+            for (int i = 0; i < nNum; i++)
             {
                 if (bValue)
                 {
@@ -419,7 +384,7 @@ namespace S7200engine
                     R(AddressValue + i);
                 }
             }
-            return Result;
+            return true;
         }
 
         #endregion

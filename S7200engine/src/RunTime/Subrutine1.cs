@@ -19,10 +19,8 @@ namespace S7200engine.RunTime
         {
             // Walks every entry in order. Each entry whose instruction code equals either of the
             // two values adds its first argument's constant to the list.
-            cl _cl = null;
-            foreach (cl i in m_cls)
+            foreach (cl _cl in m_cls)
             {
-                _cl = i;
                 if ((_cl.m_Instruction.m_code == 0xFD1B) || (_cl.m_Instruction.m_code == 0xD5))
                 {
                     // The constant is truncated to short. Nothing is deduplicated, so a target
