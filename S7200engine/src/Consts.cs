@@ -87,59 +87,59 @@ namespace S7200engine
     [Serializable]
     public class CPUModule
     {
-        private TypeCPU backing_storeCPU_Type; // CPU_Type, Type of CPU-modul
-        private System.Byte backing_storePort0_PPIaddress;  // Port0_PPIaddress, PPI-addressen of Port0
-        private System.Byte backing_storePort1_PPIaddress;  // Port1_PPIaddress, PPI-addressen of Port1
-        private System.String backing_storePort0_Name;      // Port0_Name, "COM1" "COM3"...
-        private BaudRate backing_storePort0_BaudRate;       // Port0_BaudRate, 300-38400 baud
-        private Parity backing_storePort0_Parity;				    // Port0_Parity, even, none, or odd
-        private System.String backing_storePort1_Name;			// Port1_Name "COM1" "COM3"...
-        private BaudRate backing_storePort1_BaudRate;       // Port1_BaudRate 300-38400
-        private Parity backing_storePort1_Parity;					  // Port1_Parity, even, none, or odd
+        private TypeCPU m_CPU_Type; // CPU_Type, Type of CPU-modul
+        private System.Byte m_Port0_PPIaddress;  // Port0_PPIaddress, PPI-addressen of Port0
+        private System.Byte m_Port1_PPIaddress;  // Port1_PPIaddress, PPI-addressen of Port1
+        private System.String m_Port0_Name;      // Port0_Name, "COM1" "COM3"...
+        private BaudRate m_Port0_BaudRate;       // Port0_BaudRate, 300-38400 baud
+        private Parity m_Port0_Parity;				    // Port0_Parity, even, none, or odd
+        private System.String m_Port1_Name;			// Port1_Name "COM1" "COM3"...
+        private BaudRate m_Port1_BaudRate;       // Port1_BaudRate 300-38400
+        private Parity m_Port1_Parity;					  // Port1_Parity, even, none, or odd
         public TypeCPU CPU_Type
         {
-            get { return this.backing_storeCPU_Type; }
-            set { this.backing_storeCPU_Type = value; }
+            get { return this.m_CPU_Type; }
+            set { this.m_CPU_Type = value; }
         }
         public byte Port0_PPIaddress
         {
-            get { return this.backing_storePort0_PPIaddress; }
-            set { this.backing_storePort0_PPIaddress = value; }
+            get { return this.m_Port0_PPIaddress; }
+            set { this.m_Port0_PPIaddress = value; }
         }
         public byte Port1_PPIaddress
         {
-            get { return this.backing_storePort1_PPIaddress; }
-            set { this.backing_storePort1_PPIaddress = value; }
+            get { return this.m_Port1_PPIaddress; }
+            set { this.m_Port1_PPIaddress = value; }
         }
         public String Port0_Name
         {
-            get { return this.backing_storePort0_Name; }
-            set { this.backing_storePort0_Name = value; }
+            get { return this.m_Port0_Name; }
+            set { this.m_Port0_Name = value; }
         }
         public BaudRate Port0_BaudRate
         {
-            get { return this.backing_storePort0_BaudRate; }
-            set { this.backing_storePort0_BaudRate = value; }
+            get { return this.m_Port0_BaudRate; }
+            set { this.m_Port0_BaudRate = value; }
         }
         public Parity Port0_Parity
         {
-            get { return this.backing_storePort0_Parity; }
-            set { this.backing_storePort0_Parity = value; }
+            get { return this.m_Port0_Parity; }
+            set { this.m_Port0_Parity = value; }
         }
         public String Port1_Name
         {
-            get { return this.backing_storePort1_Name; }
-            set { this.backing_storePort1_Name = value; }
+            get { return this.m_Port1_Name; }
+            set { this.m_Port1_Name = value; }
         }
         public BaudRate Port1_BaudRate
         {
-            get { return this.backing_storePort1_BaudRate; }
-            set { this.backing_storePort1_BaudRate = value; }
+            get { return this.m_Port1_BaudRate; }
+            set { this.m_Port1_BaudRate = value; }
         }
         public Parity Port1_Parity
         {
-            get { return this.backing_storePort1_Parity; }
-            set { this.backing_storePort1_Parity = value; }
+            get { return this.m_Port1_Parity; }
+            set { this.m_Port1_Parity = value; }
         }
         /// <summary>
         /// Defaults for a new module. Both ports start with the same settings, and the

@@ -80,7 +80,7 @@ namespace S7200engine.Struct
         Counter = 0x1E
     }
 
-    internal enum AccesSubrutineesult : byte
+    internal enum AccessResult : byte
     {
         NotExistOrLenghtError = 0x0A,
         DateTypeNotSupported = 0x06,
