@@ -25,7 +25,7 @@ namespace S7200engine
 		internal unsafe Block()
 		{
 			m_Memory = new Memory();
-			m_ToalLenght = 36;
+			m_ToalLenght = m_HeaderLenght;
 			m_Header = (byte*)GCHandle.Alloc(m_Memory.m_RawData, GCHandleType.Pinned).AddrOfPinnedObject();
 			m_Config = m_Header + m_BodyOffset;
 		}
@@ -38,7 +38,7 @@ namespace S7200engine
 		{
 			get
 			{
-				return 36;
+				return m_HeaderLenght;
 			}
 		}
 
